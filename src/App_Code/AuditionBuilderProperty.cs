@@ -1,0 +1,44 @@
+using System;
+using System.Configuration;
+using System.Data;
+using MySqlConnector;
+
+/// <summary>
+/// The pages' data class: the fields they fill from the form, and one SQL statement a method on the
+/// database that the ConnectionString setting of Web.config names.
+/// </summary>
+public class AuditionBuilderProperty
+{
+    public string project_name, place, project_desc, audition_desc;
+    public DateTime startdate, enddate;
+    public int director_id, project_id, user_id;
+
+    public void CreateProject(AuditionBuilderProperty AP)
+    {
+        Run("insert into project (project_name, place, startdate, enddate, director_id, project_desc) values (@0, @1, @2, @3, @4, @5)",
+            AP.project_name, AP.place, AP.startdate, AP.enddate, AP.director_id, AP.project_desc);
+    }
+
+    public DataTable GetProjectbydirectorid(int director_id)
+    {
+        return Run("select * from project where director_id = @0 order by project_id", director_id);
+    }
+
+    /// <summary>
+    /// Runs sql with args as its parameters @0, @1, ...; returns the rows it selects, if any.
+    /// </summary>
+    private static DataTable Run(string sql, params object[] args)
+    {
+        DataTable dt = new DataTable();
+        using (MySqlConnection con = new MySqlConnection(ConfigurationManager.ConnectionStrings["ConnectionString"].ConnectionString))
+        {
+            MySqlCommand cmd = new MySqlCommand(sql, con);
+            for (int i = 0; i < args.Length; i++)
+            {
+                cmd.Parameters.AddWithValue("@" + i, args[i]);
+            }
+            new MySqlDataAdapter(cmd).Fill(dt);
+        }
+        return dt;
+    }
+}
