@@ -1,0 +1,49 @@
+#!/bin/sh
+# Builds and starts the site through run.sh on a fresh database (the auditionbuilder database is
+# dropped first), drives its pages with curl as a browser would, and checks the pages and the rows.
+cd "$(dirname "$0")/.." || exit 1
+B=http://127.0.0.1:8080; T=$(mktemp -d); J=$T/cookies; P=$T/page; pass=0; fail=0
+service mariadb start >/dev/null && mariadb -e 'DROP DATABASE IF EXISTS auditionbuilder' || exit 1
+sh run.sh > $T/site.log 2>&1 & site=$!
+n=0; until curl -sf -o /dev/null $B/Visitor/auditionbuilder.aspx || [ $n -gt 90 ]; do sleep 2; n=$((n+1)); done
+
+get() { curl -s -c $J -b $J "$B/$1" > $P; }
+# Posts the last page's form back to $1, with the fields given after it.
+post() { u=$1; shift
+  vs=$(sed -n 's/.*id="__VIEWSTATE" value="\([^"]*\)".*/\1/p' $P)
+  ev=$(sed -n 's/.*id="__EVENTVALIDATION" value="\([^"]*\)".*/\1/p' $P)
+  curl -s -c $J -b $J --data-urlencode "__VIEWSTATE=$vs" --data-urlencode "__EVENTVALIDATION=$ev" "$@" "$B/$u" > $P; }
+signin() { rm -f $J; get Visitor/auditionbuilder.aspx; post Visitor/auditionbuilder.aspx -d TextBox1=$1 -d Button1=x; }
+has() { grep -q "$1" $P; }
+sql() { mariadb -N auditionbuilder -e "$1"; }
+check() { if eval "$2"; then pass=$((pass+1)); else fail=$((fail+1)); echo "FAIL: $1"; fi; }
+create() { post Directors/Default.aspx -d TextBox1="$1" -d TextBox2=London -d TextBox3="$2" -d TextBox4=2027-02-01 \
+  -d TextBox5="About $1" -d Button1=x; }
+
+for page in Directors/Default.aspx; do
+  check "$page sends a visitor with no session to sign in" \
+    '[ "$(curl -s -o /dev/null -w %{redirect_url} $B/$page)" = $B/Visitor/auditionbuilder.aspx ]'
+done
+
+signin 7; get Directors/Default.aspx
+check "signed in, the directors' page opens" 'has TextBox5'
+create Hamlet 2027-01-05
+check "a project is created by the signed-in director and listed" \
+  'has "Project Successfully Created" && has "<b>Hamlet</b>" && [ "$(sql "select director_id, place from project")" = "7	London" ]'
+create Nodate ""
+check "an empty start date gives the error page and stores nothing" \
+  'has "<title>Error" && [ "$(sql "select count(*) from project")" = 1 ]'
+
+for i in 2 3 4 5 6 7 8 9; do get Directors/Default.aspx; create P$i 2027-01-05; done
+get Directors/Default.aspx
+check "the first page lists 8 of 9 projects, with next and last only" \
+  '[ $(grep -c "<b>" $P) = 8 ] && has btnnext1 && has btnlast1 && ! has btnprev1 && ! has P9'
+post Directors/Default.aspx -d btnnext1=x
+check "next shows the 9th project" 'has "<b>P9</b>" && ! has Hamlet && has btnprev1 && ! has btnnext1'
+signin 8; get Directors/Default.aspx
+check "another director's projects are not listed" '! has "<b>" && ! has btnnext1'
+
+kill $site; wait $site 2>/dev/null
+[ $fail = 0 ] || tail -n 20 $T/site.log
+echo "$pass passed, $fail failed"
+rm -rf $T; [ $fail = 0 ]
