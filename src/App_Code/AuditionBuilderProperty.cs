@@ -24,6 +24,16 @@ public class AuditionBuilderProperty
         return Run("select * from project where director_id = @0 order by project_id", director_id);
     }
 
+    public DataTable GetProjectData()
+    {
+        return Run("select * from project order by project_id");
+    }
+
+    public void CreateAudition(AuditionBuilderProperty AP)
+    {
+        Run("insert into audition (project_id, user_id, audition_desc) values (@0, @1, @2)", AP.project_id, AP.user_id, AP.audition_desc);
+    }
+
     /// <summary>
     /// Runs sql with args as its parameters @0, @1, ...; returns the rows it selects, if any.
     /// </summary>
