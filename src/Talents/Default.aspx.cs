@@ -144,6 +144,7 @@ public partial class Talents_Default : System.Web.UI.Page
         AP.audition_desc = sdmsg.Text;
         // Fails if no project was chosen in this session, since the stored id would be missing.
         AP.project_id = Convert.ToInt16(Session["projectid"].ToString());
+        AP.user_id = Convert.ToInt16(Session["userid"].ToString());
         AP.CreateAudition(AP);
         ScriptManager.RegisterStartupScript(this, this.GetType(), "showalert", "alert('Audition Successfully Created');", true);
 
