@@ -20,7 +20,7 @@ check() { if eval "$2"; then pass=$((pass+1)); else fail=$((fail+1)); echo "FAIL
 create() { post Directors/Default.aspx -d TextBox1="$1" -d TextBox2=London -d TextBox3="$2" -d TextBox4=2027-02-01 \
   -d TextBox5="About $1" -d Button1=x; }
 
-for page in Directors/Default.aspx; do
+for page in Directors/Default.aspx Talents/Default.aspx; do
   check "$page sends a visitor with no session to sign in" \
     '[ "$(curl -s -o /dev/null -w %{redirect_url} $B/$page)" = $B/Visitor/auditionbuilder.aspx ]'
 done
@@ -42,6 +42,15 @@ post Directors/Default.aspx -d btnnext1=x
 check "next shows the 9th project" 'has "<b>P9</b>" && ! has Hamlet && has btnprev1 && ! has btnnext1'
 signin 8; get Directors/Default.aspx
 check "another director's projects are not listed" '! has "<b>" && ! has btnnext1'
+
+signin 9; get Talents/Default.aspx; first=$(grep -c "<b>" $P); post Talents/Default.aspx -d btnnext1=x
+check "a talent sees all projects, 8 a page, and next shows the 9th" '[ $first = 8 ] && has "<b>P9</b>" && ! has Hamlet'
+get Talents/Default.aspx; has 'Panel1" style="display:none' && hidden=1
+post Talents/Default.aspx -d '__EVENTTARGET=DataList1$ctl01$LinkButton1'
+check "apply opens the popup, hidden before" '[ "$hidden" = 1 ] && has "Panel1\" style=\"display:block"'
+post Talents/Default.aspx -d sdmsg="I can sing" -d sdbtn=x
+check "sending stores the audition of that talent for that project" \
+  'has "Audition Successfully Created" && [ "$(sql "select project_id, user_id, audition_desc from audition")" = "2	9	I can sing" ]'
 
 kill $site; wait $site 2>/dev/null
 [ $fail = 0 ] || tail -n 20 $T/site.log
