@@ -34,6 +34,17 @@ public class AuditionBuilderProperty
         Run("insert into audition (project_id, user_id, audition_desc) values (@0, @1, @2)", AP.project_id, AP.user_id, AP.audition_desc);
     }
 
+    public DataTable GetSortlistbyDirector(int director_id, int project_id)
+    {
+        return Run("select a.user_id, a.audition_desc from audition a join project p on p.project_id = a.project_id where p.director_id = @0 and a.project_id = @1 order by a.audition_id",
+            director_id, project_id);
+    }
+
+    public void SendMail(int sender_id, int receiver_id, string mailmsg)
+    {
+        Run("insert into mail (sender_id, receiver_id, mailmsg) values (@0, @1, @2)", sender_id, receiver_id, mailmsg);
+    }
+
     /// <summary>
     /// Runs sql with args as its parameters @0, @1, ...; returns the rows it selects, if any.
     /// </summary>
