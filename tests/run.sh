@@ -20,7 +20,7 @@ check() { if eval "$2"; then pass=$((pass+1)); else fail=$((fail+1)); echo "FAIL
 create() { post Directors/Default.aspx -d TextBox1="$1" -d TextBox2=London -d TextBox3="$2" -d TextBox4=2027-02-01 \
   -d TextBox5="About $1" -d Button1=x; }
 
-for page in Directors/Default.aspx Talents/Default.aspx; do
+for page in Directors/Default.aspx Talents/Default.aspx Agents/Default2.aspx; do
   check "$page sends a visitor with no session to sign in" \
     '[ "$(curl -s -o /dev/null -w %{redirect_url} $B/$page)" = $B/Visitor/auditionbuilder.aspx ]'
 done
@@ -51,6 +51,26 @@ check "apply opens the popup, hidden before" '[ "$hidden" = 1 ] && has "Panel1\"
 post Talents/Default.aspx -d sdmsg="I can sing" -d sdbtn=x
 check "sending stores the audition of that talent for that project" \
   'has "Audition Successfully Created" && [ "$(sql "select project_id, user_id, audition_desc from audition")" = "2	9	I can sing" ]'
+
+pick() { get Agents/Default2.aspx; post Agents/Default2.aspx -d DropDownList1=$1 -d __EVENTTARGET=DropDownList1; }
+row() { post Agents/Default2.aspx -d DropDownList1=2 -d "__EVENTTARGET=GridView1\$ctl02\$LinkButton$1" -D $T/head; }
+signin 7; get Agents/Default2.aspx
+check "the agent's list is Select Project, then the user's 9 projects" \
+  '[ $(grep -c "<option" $P) = 10 ] && grep -m1 "<option" $P | grep -q "\"0\">Select Project" && has Label9'
+pick 2
+check "choosing a project lists the talents who applied to it" 'has "<td>9</td><td>I can sing</td>" && ! has Label9'
+row 1; grep -q "^Location: /Agents/viewprofile.aspx?UID=9" $T/head && profile=1; pick 2; row 2
+check "moreinfo and showphotos redirect with the talent's id" \
+  '[ "$profile" = 1 ] && grep -q "^Location: /Agents/photo.aspx?PID=9" $T/head'
+pick 2; row 3; has 'Panel1" style="display:block' && shown=1
+post Agents/Default2.aspx -d DropDownList1=2 -d sdmsg="Call me" -d sdbtn=x
+check "sendmail opens the popup and sending stores the message to that talent" \
+  '[ "$shown" = 1 ] && has "Successfully Mail Send" && [ "$(sql "select sender_id, receiver_id, mailmsg from mail")" = "7	9	Call me" ]'
+post Agents/Default2.aspx -d DropDownList1=0 -d __EVENTTARGET=DropDownList1
+check "Select Project shows no rows" '! has "<td>"'
+for i in $(seq 20 30); do sql "insert into audition (project_id, user_id, audition_desc) values (3, $i, 'm$i')"; done
+pick 3; first=$(grep -c "<td>m" $P); post Agents/Default2.aspx -d DropDownList1=3 -d __EVENTTARGET=GridView1 -d '__EVENTARGUMENT=Page$2'
+check "11 applicants are paged 10 and 1" '[ $first = 10 ] && [ $(grep -c "<td>m" $P) = 1 ] && has "<td>m30</td>"'
 
 kill $site; wait $site 2>/dev/null
 [ $fail = 0 ] || tail -n 20 $T/site.log
