@@ -90,10 +90,10 @@ public partial class Agents_Default2 : System.Web.UI.Page
     protected void sdbtn_Click(object sender, EventArgs e)
     {
         // The session user is taken as the sender and the stored talent id as the recipient.
-        int studentid = Convert.ToInt16(Session["userid"].ToString());
+        int senderid = Convert.ToInt16(Session["userid"].ToString());
             int talentid = Convert.ToInt16(Session["tid"].ToString());
             String mailmsg = sdmsg.Text;
-            AP.SendMail(studentid, talentid, mailmsg);
+            AP.SendMail(senderid, talentid, mailmsg);
         Response.Write("<script javascript>alert('Successfully Mail Send');</script>");
     }
 }
