@@ -39,8 +39,8 @@ public partial class Agents_Default2 : System.Web.UI.Page
     {
         // The same session id is used as a director id here and as the sender id when mailing.
         DropDownList1.DataSource = AP.GetProjectbydirectorid(Convert.ToInt16(Session["userid"].ToString()));
-        DropDownList1.DataTextField = ("project_name");
-        DropDownList1.DataValueField = ("project_id");
+        DropDownList1.DataTextField = "project_name";
+        DropDownList1.DataValueField = "project_id";
         DropDownList1.DataBind();
         ListItem item = new ListItem();
         item.Text = "Select Project";
